@@ -92,6 +92,7 @@ public class MainMenu : MonoBehaviour {
 		}else {
 			
 			PlayerPrefs.SetInt("soundt",1);
+			audio.Play();
 			sound = true;
 		}
 		if (PlayerPrefs.HasKey("UnlockStageboat11")){
