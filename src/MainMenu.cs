@@ -48,7 +48,7 @@ public class MainMenu : MonoBehaviour {
 
 	public GUIStyle Unlockbuttonstyle;
 
-	private int Unloackstages = 0;
+	private int Unlockstages = 0;
 	public int dummyvar;
 	
 	private bool isloading = false;
@@ -137,7 +137,7 @@ public class MainMenu : MonoBehaviour {
 
 			if(GUI.Button(new Rect(originalWid-889f,originalHeig-500,979,509),string.Empty,speedboat))
 			{
-				Unloackstages = PlayerPrefs.GetInt("UnlockStageboat11");
+				Unlockstages = PlayerPrefs.GetInt("UnlockStageboat11");
 				if(sound){
 					AudioSource.PlayClipAtPoint(Buttonclicksound,transform.position);
 				}
