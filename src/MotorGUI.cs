@@ -27,10 +27,8 @@ public class MotorGUI : MonoBehaviour
         Matrix4x4 gm = GUI.matrix;
         // 141 = 16 + 250/2, the centre of the dial rect, so the needle turns about the dial's
         // middle.
-        Vector2 pp = new Vector2(141, 141);// pivot point
-        GUIUtility.RotateAroundPivot(thisAngle, pp);
-        Rect r = new Rect(16, 16, 250, 250);
-        GUI.DrawTexture(r, arrow);
+        GUIUtility.RotateAroundPivot(thisAngle, new Vector2(141, 141));
+        GUI.DrawTexture(new Rect(16, 16, 250, 250), arrow);
         // Restoring the saved matrix keeps the needle's rotation off later drawing.
         GUI.matrix = gm;
         GUI.EndGroup();
